@@ -119,12 +119,13 @@ namespace lab_1
                 }
 
                 /// <summary>
-                /// Runs the Playfair rules in reverse on the prepared input, then puts the
-                /// decrypted letters back in place of the input letters.
+                /// Runs the Playfair rules in reverse on the input letters, paired as they stand
+                /// with no X inserted, then puts the decrypted letters back in place of the input
+                /// letters.
                 /// </summary>
                 public static String decrypt_pleyfort(String plaintext)
                 {
-                    string text = PrepareText(plaintext);
+                    string text = PrepareText(plaintext, false);
                     string ciphertext = "";
                     for (int i = 0; i < text.Length; i += 2)
                     {
@@ -168,9 +169,9 @@ namespace lab_1
 
                 /// <summary>
                 /// Builds the Playfair text: upper case, J as I, only A–Z, an X between two equal
-                /// letters, and an even length.
+                /// letters when splitDoubles is true (for encryption), and an even length.
                 /// </summary>
-                private static String PrepareText(string input)  // готовим строку для зашифровки
+                private static String PrepareText(string input, bool splitDoubles = true)  // готовим строку для зашифровки
                 {
                     input = input.ToUpper().Replace("J", "I").Replace("j", "I"); // заменяем буквы J на I
                     //плейфер стандартизует i и j так чтобы были либо обе I, либо обе J
@@ -181,9 +182,10 @@ namespace lab_1
                     // The length grows as each X is inserted, and the scan goes on past it. For
                     // example, BALLOON becomes BALXLOXON (9 letters), and padding then gives
                     // BALXLOXONX.
-                    for (int i = 0; i < textWithout.Length - 1; i++)  // добавляем X если есть буквы, которые дублируют друг друга 
-                        if (textWithout[i] == textWithout[i + 1])
-                            textWithout = textWithout.Insert(i + 1, "X");
+                    if (splitDoubles)
+                        for (int i = 0; i < textWithout.Length - 1; i++)  // добавляем X если есть буквы, которые дублируют друг друга 
+                            if (textWithout[i] == textWithout[i + 1])
+                                textWithout = textWithout.Insert(i + 1, "X");
                     if (textWithout.Length % 2 != 0)   // дополняем X если нечётная длина
                         textWithout += "X";
                     return textWithout;
@@ -374,6 +376,17 @@ namespace lab_1
         }
 
         /// <summary>
+        /// Empties the three text boxes and disables the buttons again. The cipher stays chosen.
+        /// </summary>
+        private void btn_clear_click(Object Sender, EventArgs e)
+        {
+            tbox_plaintext.Clear();
+            tbox_key.Clear();
+            tbox_result.Clear();
+            check();
+        }
+
+        /// <summary>
         /// The key box is used only for Vigenère. The buttons are checked again because the rule
         /// for enabling them depends on the cipher type.
         /// </summary>
@@ -496,8 +509,10 @@ namespace lab_1
             cbox_ciphertype.SelectedIndexChanged += new EventHandler(block_key_edit);
             btn_crypt.Click += new EventHandler(btn_encrypt_click);
             btn_decrypt.Click += new EventHandler(btn_decrypt_click);
+            btn_clear.Click += new EventHandler(btn_clear_click);
 
             menu_load.Click += rofl;
+            menu_save.Click += save;
         }
 
         private void checkedListBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -555,6 +570,25 @@ namespace lab_1
                         tbox_key.Text = sr.ReadLine();
                         check();
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the result in the format rofl reads: "1" and the text for Playfair, or "2", the
+        /// text and the key for Vigenère.
+        /// </summary>
+        private void save(object sender, EventArgs e)
+        {
+            saveFileDialog1.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                using (StreamWriter sw = new StreamWriter(saveFileDialog1.FileName))
+                {
+                    sw.WriteLine(cbox_ciphertype.SelectedIndex == 0 ? "1" : "2");
+                    sw.WriteLine(tbox_result.Text);
+                    if (cbox_ciphertype.SelectedIndex != 0)
+                        sw.WriteLine(tbox_key.Text);
                 }
             }
         }
