@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using System.Linq;
 
 namespace lab_1
 {
@@ -73,9 +74,9 @@ namespace lab_1
                     plaintext = plaintext.Replace("J", "I").Replace("j", "I");
                     // Walks three cursors: ind1 over the prepared text, ind2 over the cipher
                     // letters and ind3 over the input. A match uses one cipher letter and moves on
-                    // in both texts. An X in the prepared text that is not in the input uses a
-                    // cipher letter and leaves ind3 in place. Any other input character is copied
-                    // as it is.
+                    // in both texts. An X in the prepared text that is not the input's next letter
+                    // uses a cipher letter and leaves ind3 in place. Any other input character is
+                    // copied as it is.
                     while (true)
                     {
                         if (ind1 < text.Length && ind3 < plaintext.Length)
@@ -87,7 +88,7 @@ namespace lab_1
                                 ind1++;
                                 ind3++;
                             }
-                            else if (text[ind1] == 'X')
+                            else if (text[ind1] == 'X' && upper.Skip(ind3).FirstOrDefault(c => c >= 'A' && c <= 'Z') != 'X')
                             {
                                 results += ciphertext[ind2].ToString();
                                 ind2++;
@@ -150,13 +151,14 @@ namespace lab_1
                             ciphertext += matrix[row2, col1].ToString();
                         }
                     }
-                    // Each input character in A–Z takes the next decrypted letter in order. Every
-                    // other character is copied unchanged.
+                    // Each input letter in A–Z, of either case, takes the next decrypted letter in
+                    // order. Every other character is copied unchanged.
                     text = "";
                     int index = 0;
+                    string upper = plaintext.ToUpper();
                     for (int i = 0; i < plaintext.Length; i++)
                     {
-                        if (plaintext[i] >= 'A' && plaintext[i] <= 'Z')
+                        if (upper[i] >= 'A' && upper[i] <= 'Z')
                         {
                             text += ciphertext[index].ToString();
                             index++;
@@ -169,7 +171,8 @@ namespace lab_1
 
                 /// <summary>
                 /// Builds the Playfair text: upper case, J as I, only A–Z, an X between two equal
-                /// letters when splitDoubles is true (for encryption), and an even length.
+                /// letters other than X when splitDoubles is true (for encryption), and an even
+                /// length.
                 /// </summary>
                 private static String PrepareText(string input, bool splitDoubles = true)  // готовим строку для зашифровки
                 {
@@ -184,7 +187,7 @@ namespace lab_1
                     // BALXLOXONX.
                     if (splitDoubles)
                         for (int i = 0; i < textWithout.Length - 1; i++)  // добавляем X если есть буквы, которые дублируют друг друга 
-                            if (textWithout[i] == textWithout[i + 1])
+                            if (textWithout[i] == textWithout[i + 1] && textWithout[i] != 'X')
                                 textWithout = textWithout.Insert(i + 1, "X");
                     if (textWithout.Length % 2 != 0)   // дополняем X если нечётная длина
                         textWithout += "X";
@@ -435,12 +438,12 @@ namespace lab_1
         private bool check_key(String key)
         {
             // Allows only А–Я and Ё once spaces are removed. A key that is empty or holds only
-            // spaces passes.
+            // spaces fails, as it has no letter to shift by.
             key = key.ToUpper().Replace(" ", "");
             for (int i = 0; i < key.Length; i++)
                 if ((key[i] < 'А' || key[i] > 'Я') && (key[i] != 'Ё'))
                     return false;
-            return true;
+            return key.Length > 0;
         }
 
         private void is_btn_enable(Object sender, KeyEventArgs e)

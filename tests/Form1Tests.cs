@@ -93,10 +93,12 @@ namespace lab_1.Tests
             Answer(Get<MenuStrip>("menuStrip1").Items[item].PerformClick, path);
         }
 
-        [Test]
-        public void PlayfairEncryptsKeepingNonLettersAndSplittingDoubles()
+        [TestCase("Hello, World!", "GIQUUD, UACMIU!")]
+        [TestCase("Taxxi", "YBZZQP")]
+        [TestCase("Hi Xena", "IQ VIWF")]
+        public void PlayfairEncryptsKeepingNonLettersAndSplittingDoubles(string text, string cipher)
         {
-            Assert.AreEqual("GIQUUD, UACMIU!", Run(0, "Hello, World!", "", "btn_crypt"));
+            Assert.AreEqual(cipher, Run(0, text, "", "btn_crypt"));
         }
 
         [Test]
@@ -114,6 +116,7 @@ namespace lab_1.Tests
 
         [TestCase("привет", "ключключ")]
         [TestCase("привет", "kлюч")]
+        [TestCase("привет", "  ")]
         public void VigenereRejectsBadKey(string text, string key)
         {
             Fill(1, text, key);
