@@ -514,7 +514,7 @@ namespace lab_1
             btn_decrypt.Click += new EventHandler(btn_decrypt_click);
             btn_clear.Click += new EventHandler(btn_clear_click);
 
-            menu_load.Click += rofl;
+            menu_load.Click += load;
             menu_save.Click += save;
         }
 
@@ -541,7 +541,7 @@ namespace lab_1
         /// Loads a file. If the first line is "1", it picks Playfair and the next line is the text.
         /// Any other first line picks Vigenère, with one line for the text and one for the key.
         /// </summary>
-        private void rofl(object sender, EventArgs e)
+        private void load(object sender, EventArgs e)
         {
             string ofile;
             openFileDialog1.InitialDirectory = "C:\\";
@@ -554,8 +554,8 @@ namespace lab_1
                 MessageBox.Show($"Выбранный файл: {ofile}");
                 using (StreamReader sr = new StreamReader(ofile))
                 {
-                    var a = sr.ReadLine();
-                    if (a == "1")
+                    var cipher_type = sr.ReadLine();
+                    if (cipher_type == "1")
                     {
                         // Setting SelectedIndex fires block_key_edit, which runs check() before
                         // the text is loaded. check() is therefore called again after the text is
@@ -578,7 +578,7 @@ namespace lab_1
         }
 
         /// <summary>
-        /// Saves the result in the format rofl reads: "1" and the text for Playfair, or "2", the
+        /// Saves the result in the format load reads: "1" and the text for Playfair, or "2", the
         /// text and the key for Vigenère.
         /// </summary>
         private void save(object sender, EventArgs e)
