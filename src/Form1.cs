@@ -64,7 +64,6 @@ namespace lab_1
                             ciphertext += matrix[row2, col1].ToString();
                         }
                     }
-                    var len = Math.Max(ciphertext.Length, plaintext.Length);
                     string upper = plaintext.ToUpper();
                     upper = upper.Replace('J', 'I');
                     int ind1 = 0;
@@ -416,7 +415,6 @@ namespace lab_1
         {
             if (cbox_ciphertype.SelectedIndex == 1)
             {
-                int plaintext_lenth = Ciphers.vigener.real_length(tbox_plaintext.Text);
                 // Compares letter counts taken from the text boxes themselves, not from the
                 // parameters.
                 if (Ciphers.vigener.real_length(tbox_key.Text) > Ciphers.vigener.real_length(tbox_plaintext.Text))
