@@ -19,7 +19,7 @@ namespace lab_1
             /// A 5x5 square of 25 Latin letters with no J. FindPos and PrepareText turn J into I,
             /// so every prepared letter has a cell.
             /// </summary>
-            static Char[,] matrix = new Char[5, 5]  {
+            static Char[,] matrix = new Char[Size, Size]  {
             { 'C', 'R', 'Y', 'P', 'T' },
             { 'O', 'G', 'A', 'H', 'B' },
             { 'D', 'E', 'F', 'I', 'K' },
