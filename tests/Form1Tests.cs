@@ -17,6 +17,16 @@ namespace lab_1.Tests
     {
         Form1 form;
 
+        /// <summary>
+        /// Mono's file dialog opens on the desktop folder when InitialDirectory (C:\) is missing,
+        /// and opens or saves nothing while that folder is missing too.
+        /// </summary>
+        [OneTimeSetUp]
+        public void MakeDesktop()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
+        }
+
         [SetUp]
         public void Open()
         {
